@@ -414,9 +414,7 @@ namespace Lex
 					esprus_button.Text = string.Format ("{0}", forma_imperativo_txt[forma_imp_idx]);
 					spanishtext.Text = string.Format (temaPTR_esp[tema01_index]);	
 					russiantext.Text = string.Format ("");
-					// This branch takes right_edge from the array length rather than personalPTR,
-					// unlike topics 19 and 20.
-					right_edge = temaPTR_esp.Length;
+					right_edge = personalPTR;
 					PERSONAL_FLAG=1;
 					PERS_SUPPORTED=0;
 					}

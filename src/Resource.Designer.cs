@@ -51,13 +51,13 @@ namespace Lex {
 		public class Id {
 			
 			// aapt resource value: 0x7f07000e
-			public const int MyCountTextView = 2131099662;
+			public const int counttext = 2131099662;
 			
 			// aapt resource value: 0x7f070008
-			public const int MyElTextView = 2131099656;
+			public const int tab5 = 2131099656;
 			
 			// aapt resource value: 0x7f070009
-			public const int MyEllosTextView = 2131099657;
+			public const int tab6 = 2131099657;
 			
 			// aapt resource value: 0x7f070001
 			public const int MyEmptyTextView02 = 2131099649;
@@ -66,61 +66,61 @@ namespace Lex {
 			public const int MyEmptyTextView03 = 2131099651;
 			
 			// aapt resource value: 0x7f07000a
-			public const int MyIMPER1TextView = 2131099658;
+			public const int tab7 = 2131099658;
 			
 			// aapt resource value: 0x7f07000b
-			public const int MyIMPER2TextView = 2131099659;
+			public const int tab8 = 2131099659;
 			
 			// aapt resource value: 0x7f07000c
-			public const int MyIMPER3TextView = 2131099660;
+			public const int tab9 = 2131099660;
 			
 			// aapt resource value: 0x7f07000d
-			public const int MyIMPER4TextView = 2131099661;
+			public const int tab10 = 2131099661;
 			
 			// aapt resource value: 0x7f070005
-			public const int MyNosotrosTextView = 2131099653;
+			public const int tab2 = 2131099653;
 			
 			// aapt resource value: 0x7f070002
-			public const int MyRussianTextView = 2131099650;
+			public const int russiantext = 2131099650;
 			
 			// aapt resource value: 0x7f070000
-			public const int MySpanishTextView = 2131099648;
+			public const int spanishtext = 2131099648;
 			
 			// aapt resource value: 0x7f070006
-			public const int MyTuTextView = 2131099654;
+			public const int tab3 = 2131099654;
 			
 			// aapt resource value: 0x7f070011
-			public const int button1 = 2131099665;
+			public const int esprus_button = 2131099665;
 			
 			// aapt resource value: 0x7f070012
-			public const int button11 = 2131099666;
+			public const int tab_button = 2131099666;
 			
 			// aapt resource value: 0x7f070015
-			public const int button12 = 2131099669;
+			public const int r_edge_button = 2131099669;
 			
 			// aapt resource value: 0x7f070017
-			public const int button13 = 2131099671;
+			public const int personal_go_button = 2131099671;
 			
 			// aapt resource value: 0x7f070014
-			public const int button2 = 2131099668;
+			public const int l_edge_button = 2131099668;
 			
 			// aapt resource value: 0x7f070013
-			public const int button20 = 2131099667;
+			public const int tema_button = 2131099667;
 			
 			// aapt resource value: 0x7f070016
-			public const int button3 = 2131099670;
+			public const int personal_add_button = 2131099670;
 			
 			// aapt resource value: 0x7f07000f
-			public const int button8 = 2131099663;
+			public const int next_button = 2131099663;
 			
 			// aapt resource value: 0x7f070010
-			public const int button9 = 2131099664;
+			public const int prev_button = 2131099664;
 			
 			// aapt resource value: 0x7f070007
-			public const int MyVosotrosTextView = 2131099655;
+			public const int tab4 = 2131099655;
 			
 			// aapt resource value: 0x7f070004
-			public const int MyYoTextView = 2131099652;
+			public const int tab1 = 2131099652;
 			
 			static Id() {
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
