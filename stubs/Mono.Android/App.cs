@@ -21,7 +21,8 @@ namespace Android.App {
 		public void SetContentView (int layoutResID)
 		{
 			Assembly app = GetType ().Assembly;
-			string name = Constant (app, "Layout", layoutResID);
+			string name = Fields (app, "Layout").Single (f => (int) f.GetRawConstantValue () == layoutResID).Name;
+			FieldInfo[] ids = Fields (app, "Id");
 			string resource = app.GetManifestResourceNames ().Single (r => r.EndsWith (".layout." + name + ".axml"));
 			XNamespace android = "http://schemas.android.com/apk/res/android";
 			views.Clear ();
@@ -31,7 +32,7 @@ namespace Android.App {
 					continue;
 				TextView view = element.Name.LocalName == "Button" ? new Button () : new TextView ();
 				view.Text = (string) element.Attribute (android + "text") ?? "";
-				views [(int) Field (app, "Id", id.Substring (id.IndexOf ('/') + 1)).GetRawConstantValue ()] = view;
+				views [(int) ids.Single (f => f.Name == id.Substring (id.IndexOf ('/') + 1)).GetRawConstantValue ()] = view;
 			}
 		}
 
@@ -40,19 +41,9 @@ namespace Android.App {
 			return views.TryGetValue (id, out View view) ? view as T : null;
 		}
 
-		static IEnumerable<FieldInfo> Fields (Assembly app, string kind)
+		static FieldInfo[] Fields (Assembly app, string kind)
 		{
 			return app.GetTypes ().Single (t => t.Name == kind && t.DeclaringType?.Name == "Resource").GetFields ();
-		}
-
-		static FieldInfo Field (Assembly app, string kind, string name)
-		{
-			return Fields (app, kind).Single (f => f.Name == name);
-		}
-
-		static string Constant (Assembly app, string kind, int value)
-		{
-			return Fields (app, kind).Single (f => (int) f.GetRawConstantValue () == value).Name;
 		}
 	}
 
