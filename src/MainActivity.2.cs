@@ -524,7 +524,8 @@ namespace Lex
 		
 		// direction records the last move: 0 for none yet, 1 for back, 2 for forward. After a move
 		// that revealed a translation, tema01_index has already stepped past the shown word, so
-		// the edge is corrected by one from the index.
+		// the edge is corrected by one from the index; where that step wrapped, the shown word is
+		// at the other end of the range.
 		l_edge_button.Click+= delegate {
 			if (mult==1){
 				left_on = 1 - left_on;
@@ -532,14 +533,14 @@ namespace Lex
 					switch (direction){
 					case 1:  {
 						if (tema01_translate==0)
-							left_edge = tema01_index+1;
+							left_edge = tema01_index+1<right_edge?tema01_index+1:left_edge;
 						else
 							left_edge = tema01_index;
 						break;
 						}
 					case 2:	 {
 						if (tema01_translate==0)
-							left_edge = tema01_index-1;
+							left_edge = tema01_index>left_edge?tema01_index-1:right_edge-1;
 						else
 							left_edge = tema01_index;
 						break;
@@ -572,14 +573,14 @@ namespace Lex
 					switch (direction){
 					case 1:  {
 						if (tema01_translate==0)
-							right_edge = tema01_index+2;
+							right_edge = tema01_index+1<right_edge?tema01_index+2:left_edge+1;
 						else
 							right_edge = tema01_index+1;
 						break;
 						}
 					case 2:	 {
 						if (tema01_translate==0)
-							right_edge = tema01_index;
+							right_edge = tema01_index>left_edge?tema01_index:right_edge;
 						else
 							right_edge = tema01_index+1;
 						break;
@@ -820,17 +821,21 @@ namespace Lex
 			if ((PERS_SUPPORTED==PERS_FIXED)&&(PERS_FIXED!=0)){
 				switch(PERS_SUPPORTED){
 				case 1:
-					// After a reveal the index has already moved past the shown word, so the saved
-					// word is at index-1. At index 0 the word at 0 is saved instead.
+					// After a reveal the index has already moved past the shown word: one on after a
+					// forward move, one back after a backward move, and to the other end of the range
+					// where that step wrapped. Before any move the word at 0 is saved.
 					if (tema01_translate==1){ 					
 					tema_PERSONAL_esp[personalPTR] = string.Format (temaPTR_esp[tema01_index]);
 					tema_PERSONAL_rus[personalPTR] = string.Format (temaPTR_rus[tema01_index]);
 					}
 					else{
 						
-						if (tema01_index>0){
-							tema_PERSONAL_esp[personalPTR] = string.Format (temaPTR_esp[tema01_index-1]);
-							tema_PERSONAL_rus[personalPTR] = string.Format (temaPTR_rus[tema01_index-1]);}
+						if (direction==2){
+							tema_PERSONAL_esp[personalPTR] = string.Format (temaPTR_esp[tema01_index>left_edge?tema01_index-1:right_edge-1]);
+							tema_PERSONAL_rus[personalPTR] = string.Format (temaPTR_rus[tema01_index>left_edge?tema01_index-1:right_edge-1]);}
+						else if (direction==1){
+							tema_PERSONAL_esp[personalPTR] = string.Format (temaPTR_esp[tema01_index+1<right_edge?tema01_index+1:left_edge]);
+							tema_PERSONAL_rus[personalPTR] = string.Format (temaPTR_rus[tema01_index+1<right_edge?tema01_index+1:left_edge]);}
 						else{
 							tema_PERSONAL_esp[personalPTR] = string.Format (temaPTR_esp[tema01_index]);
 							tema_PERSONAL_rus[personalPTR] = string.Format (temaPTR_rus[tema01_index]);}
@@ -926,8 +931,8 @@ namespace Lex
 			
 				
 			// The increment follows the same rule as the topic button: tema_idx points at the
-			// topic after the one now shown.
-			tema_idx++;			
+			// topic after the one now shown. With no topic loaded it already does.
+			if (PERS_FIXED!=0) tema_idx++;			
 			if (tema_idx >= tema.Length)
 				tema_idx = 0;
 			left_edge = 0;

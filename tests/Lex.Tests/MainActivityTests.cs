@@ -130,6 +130,14 @@ namespace Lex.Tests {
 			Press (Id.l_edge_button);
 			Press (Id.r_edge_button);
 			Range ("0", "9");
+			Press (Id.tema_button, 22);
+			Press (Id.prev_button);
+			Press (Id.r_edge_button);
+			Range ("0", "0");
+			Press (Id.tema_button, 22);
+			Press (Id.next_button, 19);
+			Press (Id.l_edge_button);
+			Range ("9", "9");
 		}
 
 		[Fact]
@@ -137,10 +145,20 @@ namespace Lex.Tests {
 		{
 			Press (Id.next_button, 3);
 			Press (Id.personal_add_button);
-			Press (Id.tema_button, 19);
+			Press (Id.next_button, 5);
+			Press (Id.prev_button, 2);
+			Press (Id.personal_add_button);
+			Press (Id.tema_button);
+			Press (Id.next_button, 19);
+			Press (Id.personal_add_button);
+			Press (Id.tema_button, 18);
 			Assert.Equal ("mis palabras", Text (Id.tema_button));
 			Press (Id.next_button);
 			Shows ("la leche", "молоко", "0");
+			Press (Id.next_button, 2);
+			Shows ("el queso", "сыр", "1");
+			Press (Id.next_button, 2);
+			Shows ("la escalera", "лестница", "2");
 		}
 
 		[Fact]
