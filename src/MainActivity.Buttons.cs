@@ -820,7 +820,7 @@ namespace Lex
 				}			
 			if ((PERS_SUPPORTED==PERS_FIXED)&&(PERS_FIXED!=0)){
 				switch(PERS_SUPPORTED){
-				case 1:
+				case PERSONAL:
 					// After a reveal the index has already moved past the shown word: one on after a
 					// forward move, one back after a backward move, and to the other end of the range
 					// where that step wrapped. Before any move the word at 0 is saved.
@@ -842,7 +842,7 @@ namespace Lex
 					}
 					break;
 					
-				case 2:										
+				case VERBOS:										
 					
 						
 					tema_PERSONAL_esp[personalPTR] = string.Format (temaPTR_esp[tema01_index]);
@@ -855,7 +855,7 @@ namespace Lex
 						
 					break; 
 						
-				case 3:
+				case IMPER:
 						   
 					tema_PERSONAL_esp[personalPTR] = string.Format (temaPTR_esp[tema01_index]);
 					// An imperative entry likewise copies ten forms starting at personalPTR*10.
@@ -883,7 +883,7 @@ namespace Lex
 			left_on=0;
 			right_on=0;
 			switch(PERS_FIXED){
-				case 1:
+				case PERSONAL:
 					tema_idx=19;
 					tema_button.Text = string.Format (tema [tema_idx]);
 					mult = multiplier[tema_idx];
@@ -899,7 +899,7 @@ namespace Lex
 					PERSONAL_FLAG=1;
 					PERS_SUPPORTED=0;
 					break;
-				case 2:
+				case VERBOS:
 					tema_idx=20;
 					tema_button.Text = string.Format (tema [tema_idx]);
 					mult = multiplier[tema_idx];
@@ -912,7 +912,7 @@ namespace Lex
 					PERSONAL_FLAG=1;
 					PERS_SUPPORTED=0;
 					break;
-				case 3:
+				case IMPER:
 					tema_idx=21;
 					tema_button.Text = string.Format (tema [tema_idx]);
 					mult = multiplier[tema_idx];
