@@ -814,7 +814,7 @@ namespace Lex
 		// current topic. Later adds from a topic of another kind, or from a personal topic
 		// (PERS_SUPPORTED 0), change nothing.
 		personal_add_button.Click+= delegate {
-			int i_m_z=0;			
+			int i=0;			
 			if (PERS_FIXED==0){
 				PERS_FIXED=PERS_SUPPORTED;
 				}			
@@ -849,9 +849,9 @@ namespace Lex
 					// A verb entry copies all six forms into personal slots
 					// personalPTR*6..personalPTR*6+5. This keeps the same mult layout the verb
 					// views read.
-					for (i_m_z=0;i_m_z<6;i_m_z++)
+					for (i=0;i<6;i++)
 						
-						tema_PERSONAL_rus[mult*(personalPTR+1)-mult+i_m_z] = string.Format (temaPTR_rus[mult*(tema01_index+1)-mult+i_m_z]);
+						tema_PERSONAL_rus[mult*(personalPTR+1)-mult+i] = string.Format (temaPTR_rus[mult*(tema01_index+1)-mult+i]);
 						
 					break; 
 						
@@ -859,9 +859,9 @@ namespace Lex
 						   
 					tema_PERSONAL_esp[personalPTR] = string.Format (temaPTR_esp[tema01_index]);
 					// An imperative entry likewise copies ten forms starting at personalPTR*10.
-					for (i_m_z=0;i_m_z<10;i_m_z++)
+					for (i=0;i<10;i++)
 						
-						tema_PERSONAL_rus[mult*(personalPTR+1)-mult+i_m_z] = string.Format (temaPTR_rus[mult*(tema01_index+1)-mult+i_m_z]);
+						tema_PERSONAL_rus[mult*(personalPTR+1)-mult+i] = string.Format (temaPTR_rus[mult*(tema01_index+1)-mult+i]);
 						
 							break;				
 				}
